@@ -1,0 +1,9 @@
+namespace sqlflashcards.Models
+{
+    public class Flashcards
+    {
+        public Flashcards()
+        {
+        }
+    }
+}
