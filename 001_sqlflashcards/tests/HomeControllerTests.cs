@@ -19,7 +19,7 @@ namespace sqlflashcards.Tests
         {
             using (WebClient client = new WebClient())
             {
-                return client.DownloadString(Site + WebUtility.HtmlDecode(path));
+                return client.DownloadString(Site + path);
             }
         }
 
@@ -51,7 +51,7 @@ namespace sqlflashcards.Tests
 
         static string Link(string page, string text)
         {
-            return Regex.Match(page, "href=\"([^\"]*)\">" + text + "<").Groups[1].Value;
+            return WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]*)\">" + text + "<").Groups[1].Value);
         }
 
         [Test]

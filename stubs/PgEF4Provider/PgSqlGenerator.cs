@@ -43,17 +43,17 @@ namespace PgEF4Provider
             if (insert != null)
             {
                 var clauses = insert.SetClauses.Cast<DbSetClause>().ToList();
-                return "INSERT INTO " + Table(insert.Target) + " (" + string.Join(", ", clauses.Select(c => Sql(c.Property)))
+                return "INSERT INTO " + Table(insert.Target.Expression) + " (" + string.Join(", ", clauses.Select(c => Sql(c.Property)))
                     + ") VALUES (" + string.Join(", ", clauses.Select(c => Sql(c.Value))) + ")" + Returning(insert.Returning);
             }
             var update = tree as DbUpdateCommandTree;
             if (update != null)
             {
-                return "UPDATE " + Table(update.Target) + " SET " + string.Join(", ", update.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)))
+                return "UPDATE " + Table(update.Target.Expression) + " SET " + string.Join(", ", update.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)))
                     + " WHERE " + Sql(update.Predicate) + Returning(update.Returning);
             }
             var delete = (DbDeleteCommandTree)tree;
-            return "DELETE FROM " + Table(delete.Target) + " WHERE " + Sql(delete.Predicate);
+            return "DELETE FROM " + Table(delete.Target.Expression) + " WHERE " + Sql(delete.Predicate);
         }
 
         // One SELECT; a node whose clause can't join its input's becomes a subquery over it.
@@ -75,7 +75,7 @@ namespace PgEF4Provider
             switch (e.ExpressionKind)
             {
                 case DbExpressionKind.Scan:
-                    return new Select { From = Quote(((DbScanExpression)e).Target.Name) };
+                    return new Select { From = Table(e) };
                 case DbExpressionKind.Filter:
                     var filter = (DbFilterExpression)e;
                     select = Into(filter.Input.Expression, s => s.Columns != "*" || s.Where != null || s.OrderBy != null || s.Limit != null);
@@ -150,9 +150,9 @@ namespace PgEF4Provider
             return "@" + name;
         }
 
-        static string Table(DbExpressionBinding target)
+        static string Table(DbExpression scan)
         {
-            return Quote(((DbScanExpression)target.Expression).Target.Name);
+            return Quote(((DbScanExpression)scan).Target.Name);
         }
 
         static string Quote(string name)
