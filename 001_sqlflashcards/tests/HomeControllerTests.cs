@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using Npgsql;
 using NUnit.Framework;
 
 namespace sqlflashcards.Tests
@@ -14,6 +15,7 @@ namespace sqlflashcards.Tests
     public class HomeControllerTests
     {
         const string Site = "http://127.0.0.1:8080";
+        const string Database = "Host=localhost;Database=sqlflashcards;Username=sqlflashcards;Password=sqlflashcards";
 
         static string Get(string path)
         {
@@ -78,6 +80,25 @@ namespace sqlflashcards.Tests
             page = Get(Link(page, "Next"));
             StringAssert.Contains("<h2>" + second + "</h2>", page);
             StringAssert.Contains("<h2>" + first + "</h2>", Get(Link(page, "Previous")));
+        }
+
+        [Test]
+        public void IndexWithNoCardsSaysSo()
+        {
+            // The cards are set aside while the page is read, then put back.
+            using (NpgsqlConnection connection = new NpgsqlConnection(Database))
+            {
+                connection.Open();
+                new NpgsqlCommand("ALTER TABLE flashcards RENAME TO flashcards_saved; CREATE TABLE flashcards (LIKE flashcards_saved)", connection).ExecuteNonQuery();
+                try
+                {
+                    StringAssert.Contains("There are no cards yet.", Get("/"));
+                }
+                finally
+                {
+                    new NpgsqlCommand("DROP TABLE flashcards; ALTER TABLE flashcards_saved RENAME TO flashcards", connection).ExecuteNonQuery();
+                }
+            }
         }
 
         [Test]

@@ -17,6 +17,11 @@ namespace sqlflashcards.Controllers
         {
             using (FlashcardEntities db = new FlashcardEntities())
             {
+                if (db.Flashcards.FirstOrDefault() == null)
+                {
+                    return View();
+                }
+
                 int Pmax = db.Flashcards.OrderByDescending(u => u.sysID).First().sysID;
                 int Pmin = db.Flashcards.OrderBy(u => u.sysID).First().sysID;
 
