@@ -17,12 +17,13 @@ namespace sqlflashcards.Controllers
         {
             using (FlashcardEntities db = new FlashcardEntities())
             {
-                if (db.Flashcards.FirstOrDefault() == null)
+                Flashcard last = db.Flashcards.OrderByDescending(u => u.sysID).FirstOrDefault();
+                if (last == null)
                 {
                     return View();
                 }
 
-                int Pmax = db.Flashcards.OrderByDescending(u => u.sysID).First().sysID;
+                int Pmax = last.sysID;
                 int Pmin = db.Flashcards.OrderBy(u => u.sysID).First().sysID;
 
                 if (Pmax < cardId)
