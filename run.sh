@@ -12,7 +12,15 @@ setup() {
         apt-get update -q
         DEBIAN_FRONTEND=noninteractive apt-get install -yq $packages
     fi
-    pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+    # Ask the server itself: a machine may keep the pid and socket lock files of a server that is gone,
+    # and another process may since have taken that pid.
+    ready=0
+    pg_isready -q || ready=$?
+    if [ $ready = 2 ]; then
+        rm -f /var/run/postgresql/.s.PGSQL.5432.lock
+        pg_ctlcluster 15 main start
+    fi
+    for i in $(seq 60); do pg_isready -q && break; sleep 1; done
     runuser -u postgres -- psql -q <<'SQL'
 SELECT 'CREATE ROLE sqlflashcards LOGIN PASSWORD ''sqlflashcards''' WHERE NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'sqlflashcards')\gexec
 SELECT 'CREATE DATABASE ' || d || ' OWNER sqlflashcards' FROM unnest(ARRAY['sqlflashcards', 'sqlflashcardsmodels']) d WHERE NOT EXISTS (SELECT FROM pg_database WHERE datname = d)\gexec
